@@ -1,0 +1,13 @@
+/*
+ * Reload choices: refresh, reload at view, reload entirely, or reload by area.
+ */
+namespace TerraExplorerX
+{
+    public enum __MIDL_IInformationTree2_0003
+    {
+        RELOAD_REFRESH = 0,
+        RELOAD_AT_VIEW = 1,
+        RELOAD_ENTIRE = 2,
+        RELOAD_BY_AREA = 3,
+    }
+}

@@ -1,0 +1,12 @@
+/*
+ * Streaming state of a layer: not streamed, streaming, or paused.
+ */
+namespace TerraExplorerX
+{
+    public enum __MIDL_ILayer5_0001
+    {
+        SLS_NOT_STREAMED_LAYER = 0,
+        SLS_STREAMING = 1,
+        SLS_STREAM_PAUSED = 2,
+    }
+}
