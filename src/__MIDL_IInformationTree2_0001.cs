@@ -3,7 +3,7 @@
  */
 namespace TerraExplorerX
 {
-    public enum __MIDL_IInformationTree2_0001
+    public enum SortType
     {
         SORT_ALPHABETICALLY_AZ = 0,
         SORT_ALPHABETICALLY_ZA = 1,

@@ -4,7 +4,7 @@
  */
 namespace TerraExplorerX
 {
-    public enum __MIDL_IInformationTree2_0002
+    public enum GroupIconIndex
     {
         GROUP_PLAIN = 0,
         GROUP_SHP = 1,

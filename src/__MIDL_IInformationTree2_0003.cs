@@ -3,7 +3,7 @@
  */
 namespace TerraExplorerX
 {
-    public enum __MIDL_IInformationTree2_0003
+    public enum ReloadMethod
     {
         RELOAD_REFRESH = 0,
         RELOAD_AT_VIEW = 1,

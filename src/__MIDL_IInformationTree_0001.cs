@@ -3,7 +3,7 @@
  */
 namespace TerraExplorerX
 {
-    public enum __MIDL_IInformationTree_0001
+    public enum ItemCode
     {
         SELECTED = 10,
         CHILD = 11,

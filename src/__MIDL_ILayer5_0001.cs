@@ -3,7 +3,7 @@
  */
 namespace TerraExplorerX
 {
-    public enum __MIDL_ILayer5_0001
+    public enum StreamLayerStatus
     {
         SLS_NOT_STREAMED_LAYER = 0,
         SLS_STREAMING = 1,

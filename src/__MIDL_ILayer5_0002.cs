@@ -3,7 +3,7 @@
  */
 namespace TerraExplorerX
 {
-    public enum __MIDL_ILayer5_0002
+    public enum PropertyValueType
     {
         PROPERTY_VALUE = 0,
         PROPERTY_CLASSIFICATION = 1,

@@ -5,7 +5,7 @@
  */
 namespace TerraExplorerX
 {
-    public enum __MIDL___MIDL_itf_TerraExplorerX_0000_0000_0001
+    public enum ActionCode
     {
         AC_FLYTO = 0,
         AC_CIRCLEPATTERN = 1,

@@ -5,7 +5,7 @@
  */
 namespace TerraExplorerX
 {
-    public enum __MIDL___MIDL_itf_TerraExplorerX_0000_0000_0002
+    public enum ObjectTypeCode
     {
         OT_UNDEFINED = 0,
         OT_POLYLINE = 1,

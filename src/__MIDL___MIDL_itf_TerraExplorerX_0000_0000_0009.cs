@@ -3,7 +3,7 @@
  */
 namespace TerraExplorerX
 {
-    public enum __MIDL___MIDL_itf_TerraExplorerX_0000_0000_0009
+    public enum EditItemFlags
     {
         EDIT_ITEM_USE_PROPERTY = 0,
         EDIT_ITEM = 1,

@@ -3,7 +3,7 @@
  */
 namespace TerraExplorerX
 {
-    public enum __MIDL___MIDL_itf_TerraExplorerX_0000_0000_0010
+    public enum LayerFolderType
     {
         LAYER_ROOT = 100,
         LAYER_FEATURE = 101,
