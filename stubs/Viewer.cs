@@ -89,8 +89,7 @@ namespace ViewerStandIn
         {
             Item item = ItemOf(ItemID);
             List<Item> siblings = item.Parent?.Children;
-            List<Item> shown = new List<Item>();
-            Walk(items[0], shown);
+            List<Item> shown = Code == ItemCode.NEXTVISIBLE || Code == ItemCode.PREVIOUSVISIBLE ? Walk(items[0], new List<Item>()) : null;
             switch (Code)
             {
                 case ItemCode.ROOT:
@@ -334,7 +333,7 @@ namespace ViewerStandIn
 
         private static int IdOf(Item item) { return item?.Id ?? 0; }
 
-        private static void Walk(Item group, List<Item> shown)
+        private static List<Item> Walk(Item group, List<Item> shown)
         {
             foreach (Item child in group.Children)
             {
@@ -342,6 +341,7 @@ namespace ViewerStandIn
                 if (child.Expanded)
                     Walk(child, shown);
             }
+            return shown;
         }
 
         private void Forget(Item item)

@@ -6,6 +6,7 @@ namespace Tests
 {
     using System;
     using System.IO;
+    using System.Runtime.InteropServices;
     using TerraExplorerX;
     using ViewerStandIn;
     using Xunit;
@@ -31,7 +32,7 @@ namespace Tests
             Assert.Equal(false, locked);
             tree.DeleteItem(roads);
             Assert.Equal(0, tree.FindItem("Roads"));
-            Assert.Throws<System.Runtime.InteropServices.COMException>(() => tree.GetItemName(tunnels));
+            Assert.Throws<COMException>(() => tree.GetItemName(tunnels));
         }
 
         [Fact]
@@ -73,7 +74,7 @@ namespace Tests
 
             Assert.Equal(bridges, moved);
             Assert.Equal(rail, tree.GetNextItem(bridges, ItemCode.PARENT));
-            Assert.Throws<System.Runtime.InteropServices.COMException>(() => tree.SetParent(roads, rail));
+            Assert.Throws<COMException>(() => tree.SetParent(roads, rail));
             tree.SortGroup(roads, SortType.SORT_ALPHABETICALLY_AZ);
             Assert.Equal("Rail,Signs", Names(roads));
             tree.SortGroup(roads, SortType.SORT_ALPHABETICALLY_ZA);
@@ -163,8 +164,8 @@ namespace Tests
             tree.EndEdit();
             tree.EditItemEx(rail, EditItemFlags.EDIT_ITEM_VERTICES, null);
             tree.EndEdit();
-            Assert.Throws<System.Runtime.InteropServices.COMException>(() => tree.EndEdit());
-            Assert.Throws<System.Runtime.InteropServices.COMException>(() => tree.EditItems(new[] { roads, 99 }));
+            Assert.Throws<COMException>(() => tree.EndEdit());
+            Assert.Throws<COMException>(() => tree.EditItems(new[] { roads, 99 }));
         }
 
         [Fact]
@@ -180,7 +181,7 @@ namespace Tests
             Assert.Equal(1, tree.IsLayer(ref layerId));
             Assert.Equal(0, tree.IsLayer(ref groupId));
             Assert.Equal(roads, groupId);
-            Assert.Throws<System.Runtime.InteropServices.COMException>(() => tree.GetLayer(roads));
+            Assert.Throws<COMException>(() => tree.GetLayer(roads));
         }
 
         [Fact]
@@ -200,8 +201,8 @@ namespace Tests
             int lineItem = tree.GetNextItem(tree.GetNextItem(features, ItemCode.CHILD), ItemCode.NEXT);
             Assert.Equal(line, tree.GetTerraObjectID(lineItem));
             Assert.Equal("lane", tree.GetClientData(lineItem));
-            Assert.Throws<System.Runtime.InteropServices.COMException>(() => signs.CreatePolygon(new[] { 35.0, 31.0, 0, 35.1, 31.1, 0 }, ""));
-            Assert.Throws<System.Runtime.InteropServices.COMException>(() => signs.CreatePolyline(new[] { 35.0, 31.0, 0 }, ""));
+            Assert.Throws<COMException>(() => signs.CreatePolygon(new[] { 35.0, 31.0, 0, 35.1, 31.1, 0 }, ""));
+            Assert.Throws<COMException>(() => signs.CreatePolyline(new[] { 35.0, 31.0, 0 }, ""));
             signs.SetAnnotation();
             Assert.Equal((0, 1), (tree.GetVisibility(features), tree.GetVisibility(annotation)));
             signs.SetFeature();
@@ -243,7 +244,7 @@ namespace Tests
             Assert.Equal((short)PropertyValueType.PROPERTY_CLASSIFICATION, classType);
             Assert.Equal(StreamLayerStatus.SLS_STREAM_PAUSED, signs.GetStreamStatus());
             tree.DeleteItem(signs.InfoTreeItemID);
-            Assert.Throws<System.Runtime.InteropServices.COMException>(() => signs.Refresh());
+            Assert.Throws<COMException>(() => signs.Refresh());
         }
 
         [Fact]
@@ -279,7 +280,7 @@ namespace Tests
             {
                 File.Delete(fly);
             }
-            Assert.Throws<System.Runtime.InteropServices.COMException>(() => tree.LoadFlyLayer(fly, copies));
+            Assert.Throws<COMException>(() => tree.LoadFlyLayer(fly, copies));
         }
 
         [Fact]
@@ -291,8 +292,8 @@ namespace Tests
             foreach (ReloadMethod method in Enum.GetValues<ReloadMethod>())
                 tree.ReloadLayer(signs.InfoTreeItemID, method, 35, 31, 500);
             ((IInformationTree4)tree).ReloadLayerEx(signs.InfoTreeItemID, ReloadMethod.RELOAD_BY_AREA, 35, 31, 500, "type = 'stop'");
-            Assert.Throws<System.Runtime.InteropServices.COMException>(() => tree.ReloadLayer(roads));
-            Assert.Throws<System.Runtime.InteropServices.COMException>(() => tree.ReloadLayer(signs.InfoTreeItemID, (ReloadMethod)9));
+            Assert.Throws<COMException>(() => tree.ReloadLayer(roads));
+            Assert.Throws<COMException>(() => tree.ReloadLayer(signs.InfoTreeItemID, (ReloadMethod)9));
         }
 
         [Fact]
