@@ -299,8 +299,8 @@ namespace Tests
         [Fact]
         public void RequestStatesConvertThroughInt()
         {
-            foreach (eRequestStatus status in Enum.GetValues<eRequestStatus>())
-                Assert.Equal(status, (eRequestStatus)(int)(__MIDL_IBlockRequest_0001)(int)status);
+            foreach (string name in Enum.GetNames<eRequestStatus>())
+                Assert.Equal(name, ((__MIDL_IBlockRequest_0001)(int)Enum.Parse<eRequestStatus>(name)).ToString());
         }
 
         private string Names(int group)

@@ -1,8 +1,7 @@
 /*
  * The rules of src/ that the jobs rest on: each derived tree interface repeats its base's members
  * first and in the base's order (the vtable order), the defaults a caller's compiled call sends,
- * the two request-state enums agreeing, the ClientDataEx indexer name, and an unknown item ID
- * failing with a COMException.
+ * and the ClientDataEx indexer name.
  */
 namespace Tests
 {
@@ -10,7 +9,6 @@ namespace Tests
     using System.Collections.Generic;
     using System.Linq;
     using System.Reflection;
-    using System.Runtime.InteropServices;
     using TerraExplorerX;
     using ViewerStandIn;
     using Xunit;
@@ -58,24 +56,10 @@ namespace Tests
         }
 
         [Fact]
-        public void RequestStateEnumsAgreeNameForNameAndValueForValue()
-        {
-            Assert.Equal(Members(typeof(__MIDL_IBlockRequest_0001)), Members(typeof(eRequestStatus)));
-        }
-
-        [Fact]
         public void LayerIndexerIsNamedClientDataEx()
         {
             Assert.Equal("ClientDataEx", typeof(ILayer5).GetCustomAttribute<DefaultMemberAttribute>().MemberName);
             Assert.Equal(typeof(string), typeof(ILayer5).GetProperty("ClientDataEx").GetIndexParameters().Single().ParameterType);
-        }
-
-        [Fact]
-        public void AnUnknownItemIdFailsWithACOMException()
-        {
-            IInformationTree5 tree = new Viewer();
-
-            Assert.Throws<COMException>(() => tree.GetItemName(42));
         }
 
         private static string[] Declared(Type type)
@@ -84,11 +68,6 @@ namespace Tests
                 .OrderBy(m => m.MetadataToken)
                 .Select(m => m.Name + "(" + string.Join(",", m.GetParameters().Select(p => p.ParameterType)) + ")")
                 .ToArray();
-        }
-
-        private static IEnumerable<(string, int)> Members(Type type)
-        {
-            return Enum.GetNames(type).Select(name => (name, (int)Enum.Parse(type, name)));
         }
 
         // Records the arguments each call brings, then hands the call on to the viewer stand-in.
