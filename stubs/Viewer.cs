@@ -88,8 +88,6 @@ namespace ViewerStandIn
         public int GetNextItem(int ItemID, ItemCode Code)
         {
             Item item = ItemOf(ItemID);
-            List<Item> siblings = item.Parent?.Children;
-            List<Item> shown = Code == ItemCode.NEXTVISIBLE || Code == ItemCode.PREVIOUSVISIBLE ? Walk(items[0], new List<Item>()) : null;
             switch (Code)
             {
                 case ItemCode.ROOT:
@@ -100,13 +98,13 @@ namespace ViewerStandIn
                 case ItemCode.PARENT:
                     return IdOf(item.Parent);
                 case ItemCode.NEXT:
-                    return siblings == null ? 0 : IdOf(siblings.ElementAtOrDefault(siblings.IndexOf(item) + 1));
+                    return Beside(item.Parent?.Children, item, 1);
                 case ItemCode.PREVIOUS:
-                    return siblings == null ? 0 : IdOf(siblings.ElementAtOrDefault(siblings.IndexOf(item) - 1));
+                    return Beside(item.Parent?.Children, item, -1);
                 case ItemCode.NEXTVISIBLE:
-                    return shown.Contains(item) ? IdOf(shown.ElementAtOrDefault(shown.IndexOf(item) + 1)) : 0;
+                    return Beside(Walk(items[0], new List<Item>()), item, 1);
                 case ItemCode.PREVIOUSVISIBLE:
-                    return shown.Contains(item) ? IdOf(shown.ElementAtOrDefault(shown.IndexOf(item) - 1)) : 0;
+                    return Beside(Walk(items[0], new List<Item>()), item, -1);
                 case ItemCode.SELECTED:
                     return items.ContainsKey(selected) ? selected : 0;
                 default:
@@ -332,6 +330,12 @@ namespace ViewerStandIn
         }
 
         private static int IdOf(Item item) { return item?.Id ?? 0; }
+
+        // The ID of the item step places from item in list, or 0 where list lacks either one.
+        private static int Beside(List<Item> list, Item item, int step)
+        {
+            return list != null && list.Contains(item) ? IdOf(list.ElementAtOrDefault(list.IndexOf(item) + step)) : 0;
+        }
 
         private static List<Item> Walk(Item group, List<Item> shown)
         {
