@@ -1,5 +1,5 @@
 /*
- * Declares the managed side of a dual COM interface that drives the viewer's information tree. It
+ * Declares the managed side of a COM interface that drives the viewer's information tree. It
  * extends IInformationTree3 with calls for groups, items, camera locations, activation codes,
  * client data and layer loading. Because the interface is imported, each call goes to the COM
  * object behind it: strings travel as BSTRs and loose values as VARIANTs. No method uses
@@ -16,7 +16,7 @@ namespace TerraExplorerX {
     /// members here sends calls to the wrong native function.
     /// </summary>
     [System.Runtime.InteropServices.GuidAttribute("84CE9D67-65AD-11D5-85C1-0001023952C1")]
-    [InterfaceTypeAttribute(ComInterfaceType.InterfaceIsDual)]
+    [InterfaceTypeAttribute(ComInterfaceType.InterfaceIsIUnknown)]
     [TypeLibTypeAttribute(((short)(256)))]
     [ComImport()]
     public interface IInformationTree4 : IInformationTree3 {

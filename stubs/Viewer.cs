@@ -373,7 +373,7 @@ namespace ViewerStandIn
         private Item Load(XElement e, Item parent)
         {
             Item item;
-            string role = (string)e.Attribute("role");
+            string role = parent.Object is Layer ? (string)e.Attribute("role") : null;
             if ((string)e.Attribute("layer") != null)
             {
                 Layer layer = (Layer)CreateLayer((string)e.Attribute("name"), (string)e.Attribute("layer"), parent.Id);

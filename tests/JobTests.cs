@@ -275,6 +275,9 @@ namespace Tests
                 Assert.Equal("Road signs", layer.Description);
                 Assert.Equal("Point", layer.GetFeatureType());
                 Assert.Equal("stop", tree.GetClientData(tree.GetNextItem(layer.GetGroupId(LayerFolderType.LAYER_FEATURE), ItemCode.CHILD)));
+
+                tree.SaveFlyLayer(fly, layer.GetGroupId(LayerFolderType.LAYER_FEATURE));
+                Assert.Equal("Point", Names(tree.LoadFlyLayerEx(fly, copies)));
             }
             finally
             {

@@ -1,7 +1,7 @@
 /*
  * The rules of src/ that the jobs rest on: each derived tree interface repeats its base's members
- * first and in the base's order (the vtable order), the defaults a caller's compiled call sends,
- * and the ClientDataEx indexer name.
+ * first and in the base's order (the vtable order) under its base's interface type, the defaults
+ * a caller's compiled call sends, and the ClientDataEx indexer name.
  */
 namespace Tests
 {
@@ -9,6 +9,7 @@ namespace Tests
     using System.Collections.Generic;
     using System.Linq;
     using System.Reflection;
+    using System.Runtime.InteropServices;
     using TerraExplorerX;
     using ViewerStandIn;
     using Xunit;
@@ -28,6 +29,7 @@ namespace Tests
             Assert.Contains(baseType, derived.GetInterfaces());
             Assert.True(own.Length > inherited.Length);
             Assert.Equal(inherited, own.Take(inherited.Length));
+            Assert.Equal(baseType.GetCustomAttribute<InterfaceTypeAttribute>().Value, derived.GetCustomAttribute<InterfaceTypeAttribute>().Value);
         }
 
         [Fact]
