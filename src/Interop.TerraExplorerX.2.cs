@@ -17,7 +17,7 @@ namespace TerraExplorerX {
     /// </summary>
     [System.Runtime.InteropServices.GuidAttribute("84CE9D67-65AD-11D5-85C1-0001023952C1")]
     [InterfaceTypeAttribute(ComInterfaceType.InterfaceIsIUnknown)]
-    [TypeLibTypeAttribute(((short)(256)))]
+    [TypeLibTypeAttribute(TypeLibTypeFlags.FOleAutomation)]
     [ComImport()]
     public interface IInformationTree4 : IInformationTree3 {
         

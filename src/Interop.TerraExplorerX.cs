@@ -14,14 +14,13 @@ namespace TerraExplorerX
     using System.Runtime.InteropServices;
 
     /// <summary>
-    /// The Guid is the IID that a cast to this interface asks the COM object for. InterfaceType 1
-    /// is ComInterfaceType.InterfaceIsIUnknown, so the runtime calls methods by vtable slot in the
-    /// order they are declared here, not by name. Reordering, inserting or removing a member shifts
-    /// every later slot and calls the wrong native method. Because PreserveSig is not set, a
-    /// failing HRESULT is thrown as an exception, and each declared return value is the method's
-    /// out-retval parameter.
+    /// The Guid is the IID that a cast to this interface asks the COM object for. With
+    /// InterfaceIsIUnknown, the runtime calls methods by vtable slot in the order they are declared
+    /// here, not by name. Reordering, inserting or removing a member shifts every later slot and
+    /// calls the wrong native method. Because PreserveSig is not set, a failing HRESULT is thrown
+    /// as an exception, and each declared return value is the method's out-retval parameter.
     /// </summary>
-    [ComImport, Guid("84CE9D21-65AD-11D5-85C1-0001023952C1"), InterfaceType((short)1), TypeLibType((short)0x100)]
+    [ComImport, Guid("84CE9D21-65AD-11D5-85C1-0001023952C1"), InterfaceType(ComInterfaceType.InterfaceIsIUnknown), TypeLibType(TypeLibTypeFlags.FOleAutomation)]
     public interface IInformationTree
     {
         /// <summary>
@@ -98,7 +97,7 @@ namespace TerraExplorerX
     /// the added methods. Dropping one of these declarations would shift each added method into the
     /// wrong slot.
     /// </summary>
-    [ComImport, Guid("84CE9D39-65AD-11D5-85C1-0001023952C1"), InterfaceType((short)1), TypeLibType((short)0x100)]
+    [ComImport, Guid("84CE9D39-65AD-11D5-85C1-0001023952C1"), InterfaceType(ComInterfaceType.InterfaceIsIUnknown), TypeLibType(TypeLibTypeFlags.FOleAutomation)]
     public interface IInformationTree2 : IInformationTree
     {
         [return: ComAliasName("TerraExplorerX.LONG_PTR")]
@@ -210,7 +209,7 @@ namespace TerraExplorerX
     /// new in the same order, for the same slot-layout reason as IInformationTree2. Only the
     /// members after ReloadLayer are new here.
     /// </summary>
-    [ComImport, TypeLibType((short)0x100), Guid("84CE9D61-65AD-11D5-85C1-0001023952C1"), InterfaceType((short)1)]
+    [ComImport, TypeLibType(TypeLibTypeFlags.FOleAutomation), Guid("84CE9D61-65AD-11D5-85C1-0001023952C1"), InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
     public interface IInformationTree3 : IInformationTree2
     {
         [return: ComAliasName("TerraExplorerX.LONG_PTR")]
